@@ -66,6 +66,13 @@ namespace Clock.Tests
             return clock;
         }
 
+        static void SetTime(Clock clock, int hours, int minutes, int seconds)
+        {
+            Find<NumericUpDown>(clock, "HoursBox").Value = hours;
+            Find<NumericUpDown>(clock, "MinutesBox").Value = minutes;
+            Find<NumericUpDown>(clock, "SecondsBox").Value = seconds;
+        }
+
         static Alert Show(Alert alert)
         {
             alert.Show();
@@ -134,9 +141,7 @@ namespace Clock.Tests
                     var value = (int)Find<NumericUpDown>(clock, box).Value;
                     Assert.True(value == part(before) || value == part(DateTime.Now));
                 }
-                Find<NumericUpDown>(clock, "HoursBox").Value = 7;
-                Find<NumericUpDown>(clock, "MinutesBox").Value = 5;
-                Find<NumericUpDown>(clock, "SecondsBox").Value = 9;
+                SetTime(clock, 7, 5, 9);
                 Find<Button>(clock, "SetBox").PerformClick();
                 Pump(() => clock.Text.Contains("Alarm"));
                 Assert.EndsWith("  Alarm: 07:05:09", clock.Text);
@@ -155,9 +160,7 @@ namespace Clock.Tests
             using (var clock = OpenAlarmPanel())
             {
                 var at = DateTime.Now.AddSeconds(2);
-                Find<NumericUpDown>(clock, "HoursBox").Value = at.Hour;
-                Find<NumericUpDown>(clock, "MinutesBox").Value = at.Minute;
-                Find<NumericUpDown>(clock, "SecondsBox").Value = at.Second;
+                SetTime(clock, at.Hour, at.Minute, at.Second);
                 Find<TextBox>(clock, "NoteBox").Text = "Early";
                 Find<Button>(clock, "SetBox").PerformClick();
                 // The note is read when the alarm goes off.
@@ -245,9 +248,7 @@ namespace Clock.Tests
         public void SettingsAreSavedOnCloseAndRestoredOnTheNextStart()
         {
             var clock = OpenAlarmPanel();
-            Find<NumericUpDown>(clock, "HoursBox").Value = 7;
-            Find<NumericUpDown>(clock, "MinutesBox").Value = 5;
-            Find<NumericUpDown>(clock, "SecondsBox").Value = 9;
+            SetTime(clock, 7, 5, 9);
             Find<TextBox>(clock, "NoteBox").Text = "Remember";
             Find<ComboBox>(clock, "PowerControlBox").Text = "Sleep";
             Find<CheckBox>(clock, "AlwaysOnTopBox").Checked = true;
