@@ -615,8 +615,14 @@ namespace Clock
                 imageWidth = 200;
             }
             Point point1 = new Point(imageWidth / 2, imageHeight / 2);
-            // A fresh bitmap each tick, so nothing from the previous frame is left on the face.
+            // A fresh bitmap each tick, so nothing from the previous frame is left on the face; the
+            // previous one is released.
+            Image oldImage = this.ImageBox.Image;
             this.ImageBox.Image = new Bitmap(imageWidth, imageHeight);
+            if (oldImage != null)
+            {
+                oldImage.Dispose();
+            }
             string rotateSend = DateTime.Now.ToString("HH : mm : ss");
             string rotateSend2 = DateTime.Now.ToString("HH:mm:ss");
             this.Text = " Time: " + rotateSend2 + "  " + this.alarmcaption;
@@ -721,6 +727,11 @@ namespace Clock
             this.picture.DrawLine(brushr, new Point(Convert.ToInt32(X2m), Convert.ToInt32(Y2m)), point1);
             this.picture.DrawLine(brushg, new Point(Convert.ToInt32(X1s), Convert.ToInt32(Y1s)), point1);
             this.picture.DrawArc(brushg, new System.Drawing.Rectangle((imageWidth - (imageWidth / 2)) - 2, (imageHeight - (imageHeight / 2)) - 2, 4, 4), 0f, 360f);
+            this.picture.Dispose();
+            foreach (Pen pen in new Pen[] { brushy, brushn, brushg, brushnn, brushr, brushys, brushw })
+            {
+                pen.Dispose();
+            }
         }
 
         /// <summary>

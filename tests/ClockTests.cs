@@ -110,6 +110,11 @@ namespace Clock.Tests
                 Raise(face, "OnMouseHover");
                 Pump(() => false, 100);
                 Assert.True(Yellow(face.Image) > plain + 100);
+                // Each frame releases the previous one and its drawing surface.
+                var frame = face.Image;
+                Pump(() => face.Image != frame);
+                Assert.Throws<ArgumentException>(() => frame.Width);
+                Assert.Throws<ArgumentException>(() => ((Graphics)Field(clock, "picture")).SmoothingMode);
             }
         }
 
