@@ -740,9 +740,9 @@ namespace Clock
         /// </summary>
         private void set()
         {
-            int DaysNumeric;
             int HoursNumeric;
-            int MinutesNumeric=0;
+            int MinutesNumeric;
+            int SecondsNumeric=0;
             string HoursBoxx = this.HoursBox.Value.ToString();
             string MinutesBoxx = this.MinutesBox.Value.ToString();
             string SecondsBoxx = this.SecondsBox.Value.ToString();
@@ -759,13 +759,13 @@ namespace Clock
                 SecondsBoxx = "0" + this.SecondsBox.Value;
             }
             this.alarm = HoursBoxx + ":" + MinutesBoxx + ":" + SecondsBoxx;
-            DaysNumeric = Convert.ToInt32((decimal)(this.HoursBox.Value * 10000M));
-            HoursNumeric = Convert.ToInt32((decimal)(this.MinutesBox.Value * 100M));
-            MinutesNumeric = Convert.ToInt32(this.SecondsBox.Value);
+            HoursNumeric = Convert.ToInt32(this.HoursBox.Value * 10000M);
+            MinutesNumeric = Convert.ToInt32(this.MinutesBox.Value * 100M);
+            SecondsNumeric = Convert.ToInt32(this.SecondsBox.Value);
             // Encodes the alarm as HHMMSS in one integer, e.g. 07:05:09 gives 70000 + 500 + 9 =
             // 70509. AlarmTicker builds the current time the same way, so the two compare with
             // plain equality.
-            this.numericalarm = (DaysNumeric + HoursNumeric) + MinutesNumeric;
+            this.numericalarm = (HoursNumeric + MinutesNumeric) + SecondsNumeric;
             this.alarmcaption = "Alarm: " + this.alarm;
             // Re-arms CheckAlert for the new time.
             this.showonce = false;
