@@ -614,7 +614,7 @@ namespace Clock
             {
                 imageWidth = 200;
             }
-            Point point1 = new Point(imageWidth / 2, imageHeight / 2);
+            Point center = new Point(imageWidth / 2, imageHeight / 2);
             // A fresh bitmap each tick, so nothing from the previous frame is left on the face; the
             // previous one is released.
             Image oldImage = this.ImageBox.Image;
@@ -623,9 +623,9 @@ namespace Clock
             {
                 oldImage.Dispose();
             }
-            string rotateSend = DateTime.Now.ToString("HH : mm : ss");
-            string rotateSend2 = DateTime.Now.ToString("HH:mm:ss");
-            this.Text = " Time: " + rotateSend2 + "  " + this.alarmcaption;
+            string faceTime = DateTime.Now.ToString("HH : mm : ss");
+            string titleTime = DateTime.Now.ToString("HH:mm:ss");
+            this.Text = " Time: " + titleTime + "  " + this.alarmcaption;
             double sSec = DateTime.Now.Second;
             double mMin = DateTime.Now.Minute;
             mMin = ((mMin * 60.0) + sSec) / 60.0;
@@ -657,21 +657,21 @@ namespace Clock
             Color colorr = Color.FromArgb(0xff, 50, 0);
             Color colory = Color.FromArgb(0xff, 0xff, 0);
             Color colorg = Color.FromArgb(0, 0xff, 20);
-            Pen brushy = new Pen(colory, 2f);
-            Pen brushn = new Pen(colorn, 4.0f);
-            Pen brushg = new Pen(colorg, 2f);
-            Pen brushnn = new Pen(colorn, 1f);
-            Pen brushr = new Pen(colorr, 3f);
-            Pen brushys = new Pen(colory, 3f);
-            Pen brushw = new Pen(colorw, 2f);
+            Pen peny = new Pen(colory, 2f);
+            Pen penn = new Pen(colorn, 4.0f);
+            Pen peng = new Pen(colorg, 2f);
+            Pen pennn = new Pen(colorn, 1f);
+            Pen penr = new Pen(colorr, 3f);
+            Pen penys = new Pen(colory, 3f);
+            Pen penw = new Pen(colorw, 2f);
             int j = 0x9e;
             int k = 70;
             this.picture = Graphics.FromImage(this.ImageBox.Image);
             this.picture.CompositingQuality = CompositingQuality.HighQuality;
             this.picture.SmoothingMode = SmoothingMode.AntiAlias;
             this.picture.DrawString("Ixnolin", this.TextFont, Brushes.Lime, new PointF((float)(imageWidth / 2 - 28), (float)(imageHeight / 2 - 30)));
-            this.picture.DrawString(rotateSend, this.TextFont, Brushes.Lime, new PointF((float)(imageWidth / 2 - 28), (float)(imageHeight / 2 + 0x18)));
-            this.picture.DrawRectangle(brushnn, (int)(imageHeight / 2 - k / 2), (int)(imageWidth / 2 + 0x16), k, 18);
+            this.picture.DrawString(faceTime, this.TextFont, Brushes.Lime, new PointF((float)(imageWidth / 2 - 28), (float)(imageHeight / 2 + 0x18)));
+            this.picture.DrawRectangle(pennn, (int)(imageHeight / 2 - k / 2), (int)(imageWidth / 2 + 0x16), k, 18);
             // π/6 rad (30°) per step puts the marks on the 12 hour positions. Each runs from
             // radius (w−75)/2 to (w−58)/2, i.e. 62.5 to 71 at 200 px.
             double gamacika = 0.5235987755982988;
@@ -687,48 +687,48 @@ namespace Clock
                 hx = imageWidth / 2 + hx;
                 csy = imageHeight / 2 - csy;
                 hsy = imageHeight / 2 - hsy;
-                this.picture.DrawLine(brushw, new Point(Convert.ToInt32(sx), Convert.ToInt32(csy)), new Point(Convert.ToInt32(hx), Convert.ToInt32(hsy)));
+                this.picture.DrawLine(penw, new Point(Convert.ToInt32(sx), Convert.ToInt32(csy)), new Point(Convert.ToInt32(hx), Convert.ToInt32(hsy)));
             }
             this.Angle1 = -90;
             // Six degrees per second plus 0–5° from milliseconds (integer ms/180). For example, 30
             // s 540 ms gives 180 + 3 = 183°.
             this.Angle2 = Convert.ToInt32((DateTime.Now.Second * 6.0) + (DateTime.Now.Millisecond / 180));
-            int scsys = 0;
-            int sc = 0;
+            int startAngle = 0;
+            int sweepAngle = 0;
             if (this.Angle2 > 360)
             {
-                scsys = this.Angle2;
-                sc = this.Angle1;
+                startAngle = this.Angle2;
+                sweepAngle = this.Angle1;
                 this.Angle2 = -90;
             }
             // GDI+ angles start at 3 o'clock and run clockwise, so the seconds arc starts at −90°
             // (12 o'clock) and sweeps Angle2 degrees.
             if (this.Angle2 < 360)
             {
-                scsys = this.Angle1;
-                sc = this.Angle2;
+                startAngle = this.Angle1;
+                sweepAngle = this.Angle2;
                 this.Angle1 = -90;
             }
-            this.picture.DrawArc(brushn, new System.Drawing.Rectangle(imageHeight / 8, imageWidth / 8, imageWidth - (imageWidth / 4), imageHeight - (imageHeight / 4)), 0f, 360f);
-            this.picture.DrawArc(brushg, new System.Drawing.Rectangle(imageHeight / 8, imageWidth / 8, imageWidth - (imageWidth / 4), imageHeight - (imageHeight / 4)), (float)scsys, (float)sc);
-            this.picture.DrawArc(brushnn, new System.Drawing.Rectangle((point1.X + 20) - (j / 2), (point1.Y + 20) - (j / 2), j - 40, j - 40), 90f + ((float)this.uhol), 180f);
-            this.picture.DrawArc(brushnn, new System.Drawing.Rectangle((point1.X + 0x18) - (j / 2), (point1.Y + 0x18) - (j / 2), j - 0x30, j - 0x30), -((float)this.uhol), 180f);
+            this.picture.DrawArc(penn, new System.Drawing.Rectangle(imageHeight / 8, imageWidth / 8, imageWidth - (imageWidth / 4), imageHeight - (imageHeight / 4)), 0f, 360f);
+            this.picture.DrawArc(peng, new System.Drawing.Rectangle(imageHeight / 8, imageWidth / 8, imageWidth - (imageWidth / 4), imageHeight - (imageHeight / 4)), (float)startAngle, (float)sweepAngle);
+            this.picture.DrawArc(pennn, new System.Drawing.Rectangle((center.X + 20) - (j / 2), (center.Y + 20) - (j / 2), j - 40, j - 40), 90f + ((float)this.uhol), 180f);
+            this.picture.DrawArc(pennn, new System.Drawing.Rectangle((center.X + 0x18) - (j / 2), (center.Y + 0x18) - (j / 2), j - 0x30, j - 0x30), -((float)this.uhol), 180f);
             // Yellow ring only while the pointer hovers over the face. Two 170° arcs half a turn
             // apart leave two 10° gaps.
             if (onover)
             {
                 int uholw = 162;
                 int uholw2 = 170;
-                this.picture.DrawArc(brushy, new System.Drawing.Rectangle(point1.X - (uholw / 2), point1.Y - (uholw / 2), uholw, uholw), this.uhol2, uholw2);
-                this.picture.DrawArc(brushy, new System.Drawing.Rectangle(point1.X - (uholw / 2), point1.Y - (uholw / 2), uholw, uholw), this.uhol2 + 180, uholw2);
+                this.picture.DrawArc(peny, new System.Drawing.Rectangle(center.X - (uholw / 2), center.Y - (uholw / 2), uholw, uholw), this.uhol2, uholw2);
+                this.picture.DrawArc(peny, new System.Drawing.Rectangle(center.X - (uholw / 2), center.Y - (uholw / 2), uholw, uholw), this.uhol2 + 180, uholw2);
             }
 
-            this.picture.DrawLine(brushys, new Point(Convert.ToInt32(X3h), Convert.ToInt32(Y3h)), point1);
-            this.picture.DrawLine(brushr, new Point(Convert.ToInt32(X2m), Convert.ToInt32(Y2m)), point1);
-            this.picture.DrawLine(brushg, new Point(Convert.ToInt32(X1s), Convert.ToInt32(Y1s)), point1);
-            this.picture.DrawArc(brushg, new System.Drawing.Rectangle((imageWidth - (imageWidth / 2)) - 2, (imageHeight - (imageHeight / 2)) - 2, 4, 4), 0f, 360f);
+            this.picture.DrawLine(penys, new Point(Convert.ToInt32(X3h), Convert.ToInt32(Y3h)), center);
+            this.picture.DrawLine(penr, new Point(Convert.ToInt32(X2m), Convert.ToInt32(Y2m)), center);
+            this.picture.DrawLine(peng, new Point(Convert.ToInt32(X1s), Convert.ToInt32(Y1s)), center);
+            this.picture.DrawArc(peng, new System.Drawing.Rectangle((imageWidth - (imageWidth / 2)) - 2, (imageHeight - (imageHeight / 2)) - 2, 4, 4), 0f, 360f);
             this.picture.Dispose();
-            foreach (Pen pen in new Pen[] { brushy, brushn, brushg, brushnn, brushr, brushys, brushw })
+            foreach (Pen pen in new Pen[] { peny, penn, peng, pennn, penr, penys, penw })
             {
                 pen.Dispose();
             }
