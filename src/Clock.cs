@@ -669,9 +669,9 @@ namespace Clock
             this.picture = Graphics.FromImage(this.ImageBox.Image);
             this.picture.CompositingQuality = CompositingQuality.HighQuality;
             this.picture.SmoothingMode = SmoothingMode.AntiAlias;
-            this.picture.DrawString("Ixnolin", this.TextFont, Brushes.Lime, new PointF((float)(imageWidth / 2 - 28), (float)(imageHeight / 2 - 30)));
-            this.picture.DrawString(faceTime, this.TextFont, Brushes.Lime, new PointF((float)(imageWidth / 2 - 28), (float)(imageHeight / 2 + 0x18)));
-            this.picture.DrawRectangle(pennn, (int)(imageHeight / 2 - k / 2), (int)(imageWidth / 2 + 0x16), k, 18);
+            this.picture.DrawString("Ixnolin", this.TextFont, Brushes.Lime, new PointF(imageWidth / 2 - 28, imageHeight / 2 - 30));
+            this.picture.DrawString(faceTime, this.TextFont, Brushes.Lime, new PointF(imageWidth / 2 - 28, imageHeight / 2 + 0x18));
+            this.picture.DrawRectangle(pennn, imageHeight / 2 - k / 2, imageWidth / 2 + 0x16, k, 18);
             // π/6 rad (30°) per step puts the marks on the 12 hour positions. Each runs from
             // radius (w−75)/2 to (w−58)/2, i.e. 62.5 to 71 at 200 px.
             double gamacika = 0.5235987755982988;
@@ -679,10 +679,10 @@ namespace Clock
             int lhh = 0x11;
             for (int gamm = 0; gamm < 60; gamm++)
             {
-                double sx = Math.Sin(gamacika * gamm) * (((double)(imageWidth - lch)) / 2.0);
-                double hx = Math.Sin(gamacika * gamm) * ((((double)(imageWidth - lch)) + lhh) / 2.0);
-                double csy = Math.Cos(gamacika * gamm) * (((double)(imageHeight - lch)) / 2.0);
-                double hsy = Math.Cos(gamacika * gamm) * ((((double)(imageHeight - lch)) + lhh) / 2.0);
+                double sx = Math.Sin(gamacika * gamm) * ((imageWidth - lch) / 2.0);
+                double hx = Math.Sin(gamacika * gamm) * ((imageWidth - lch + lhh) / 2.0);
+                double csy = Math.Cos(gamacika * gamm) * ((imageHeight - lch) / 2.0);
+                double hsy = Math.Cos(gamacika * gamm) * ((imageHeight - lch + lhh) / 2.0);
                 sx = imageWidth / 2 + sx;
                 hx = imageWidth / 2 + hx;
                 csy = imageHeight / 2 - csy;
@@ -710,9 +710,9 @@ namespace Clock
                 this.Angle1 = -90;
             }
             this.picture.DrawArc(penn, new System.Drawing.Rectangle(imageHeight / 8, imageWidth / 8, imageWidth - (imageWidth / 4), imageHeight - (imageHeight / 4)), 0f, 360f);
-            this.picture.DrawArc(peng, new System.Drawing.Rectangle(imageHeight / 8, imageWidth / 8, imageWidth - (imageWidth / 4), imageHeight - (imageHeight / 4)), (float)startAngle, (float)sweepAngle);
-            this.picture.DrawArc(pennn, new System.Drawing.Rectangle((center.X + 20) - (j / 2), (center.Y + 20) - (j / 2), j - 40, j - 40), 90f + ((float)this.uhol), 180f);
-            this.picture.DrawArc(pennn, new System.Drawing.Rectangle((center.X + 0x18) - (j / 2), (center.Y + 0x18) - (j / 2), j - 0x30, j - 0x30), -((float)this.uhol), 180f);
+            this.picture.DrawArc(peng, new System.Drawing.Rectangle(imageHeight / 8, imageWidth / 8, imageWidth - (imageWidth / 4), imageHeight - (imageHeight / 4)), startAngle, sweepAngle);
+            this.picture.DrawArc(pennn, new System.Drawing.Rectangle((center.X + 20) - (j / 2), (center.Y + 20) - (j / 2), j - 40, j - 40), 90f + this.uhol, 180f);
+            this.picture.DrawArc(pennn, new System.Drawing.Rectangle((center.X + 0x18) - (j / 2), (center.Y + 0x18) - (j / 2), j - 0x30, j - 0x30), -this.uhol, 180f);
             // Yellow ring only while the pointer hovers over the face. Two 170° arcs half a turn
             // apart leave two 10° gaps.
             if (onover)
@@ -803,9 +803,9 @@ namespace Clock
             int Hours;
             int Minutes;
             int Seconds = 0;
-            Hours = Convert.ToInt32(DateTime.Now.Hour) * 0x2710;
-            Minutes = Convert.ToInt32(DateTime.Now.Minute) * 100;
-            Seconds = Convert.ToInt32(DateTime.Now.Second);
+            Hours = DateTime.Now.Hour * 10000;
+            Minutes = DateTime.Now.Minute * 100;
+            Seconds = DateTime.Now.Second;
             this.numerictime = (Hours + Minutes) + Seconds;
             this.CheckAlert();
         }
@@ -953,9 +953,9 @@ namespace Clock
             this.PowerControlBox.Text = Settings.Default.alarmevent;
             this.Alarmer.Enabled = Settings.Default.alarmset;
             // NumericUpDown throws if a stored value is outside 0–23 or 0–59.
-            this.HoursBox.Value = Convert.ToInt32(Settings.Default.hours);
-            this.MinutesBox.Value = Convert.ToInt32(Settings.Default.minutes);
-            this.SecondsBox.Value = Convert.ToInt32(Settings.Default.seconds);
+            this.HoursBox.Value = Settings.Default.hours;
+            this.MinutesBox.Value = Settings.Default.minutes;
+            this.SecondsBox.Value = Settings.Default.seconds;
             this.AlwaysOnTopBox.Checked = Settings.Default.alwaysontop;
             this.HideIconInTaskBar.Checked = Settings.Default.hideicon;
             this.NoteBox.Text = this.note = Settings.Default.notetext;
