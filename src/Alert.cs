@@ -46,9 +46,8 @@ namespace Clock
 			AddressBox.Text = AddressText;
 		}
 
-		void Refresh_Tick(object sender, EventArgs e) {String time;
-		time = DateTime.Now.ToString("HH : mm : ss");
-		ShowTime.Text = time;
+		void Refresh_Tick(object sender, EventArgs e) {
+		ShowTime.Text = DateTime.Now.ToString("HH : mm : ss");
 		}
 
 		void Alarm()

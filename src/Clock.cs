@@ -123,10 +123,7 @@ namespace Clock
                 this.showonce = true;
                 // The event, sound and note are read when the alert fires, not when the alarm was
                 // set, so later edits to these boxes still apply.
-                string action = this.PowerControlBox.Text;
-                string soundAlert = this.AlarmSoundBox.Text;
-                string note = this.NoteBox.Text;
-                Alert alert = new Alert(note, this.alarm, soundAlert, action, this.Address, this.AudioAddress);
+                Alert alert = new Alert(this.NoteBox.Text, this.alarm, this.AlarmSoundBox.Text, this.PowerControlBox.Text, this.Address, this.AudioAddress);
                 alert.Show();
                 alert.Activate();
             }
