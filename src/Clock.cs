@@ -631,9 +631,9 @@ namespace Clock
             // Converts to radians from 12 o'clock, clockwise. Minutes carry the seconds fraction
             // (10 min 30 s gives 10.5) and hours carry minutes. Hours are divided by 12, so 15.5 h
             // draws at the same place as 3.5 h.
-            sSec = ((sSec * 2.0) * 3.1415926535897931) / 60.0;
-            mMin = ((mMin * 2.0) * 3.1415926535897931) / 60.0;
-            hHour = ((hHour * 2.0) * 3.1415926535897931) / 12.0;
+            sSec = ((sSec * 2.0) * Math.PI) / 60.0;
+            mMin = ((mMin * 2.0) * Math.PI) / 60.0;
+            hHour = ((hHour * 2.0) * Math.PI) / 12.0;
             // Sin gives x and cos gives y, and y is subtracted below because screen y grows
             // downward. Angle 0 therefore points straight up. Hand radii at 200 px are 70, 60 and
             // 50.
@@ -650,9 +650,9 @@ namespace Clock
             X3h = imageWidth / 2 + X3h;
             Y3h = imageHeight / 2 - Y3h;
             Color colorn = Color.FromArgb(50, 50, 50);
-            Color colorw = Color.FromArgb(0xff, 0xff, 0xff);
+            Color colorw = Color.White;
             Color colorr = Color.FromArgb(0xff, 50, 0);
-            Color colory = Color.FromArgb(0xff, 0xff, 0);
+            Color colory = Color.Yellow;
             Color colorg = Color.FromArgb(0, 0xff, 20);
             Pen peny = new Pen(colory, 2f);
             Pen penn = new Pen(colorn, 4.0f);
@@ -671,7 +671,7 @@ namespace Clock
             this.picture.DrawRectangle(pennn, imageHeight / 2 - k / 2, imageWidth / 2 + 0x16, k, 18);
             // π/6 rad (30°) per step puts the marks on the 12 hour positions. Each runs from
             // radius (w−75)/2 to (w−58)/2, i.e. 62.5 to 71 at 200 px.
-            double gamacika = 0.5235987755982988;
+            double gamacika = Math.PI / 6;
             int lch = 0x4b;
             int lhh = 0x11;
             for (int gamm = 0; gamm < 60; gamm++)
