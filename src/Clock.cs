@@ -56,7 +56,7 @@ namespace Clock
         private bool setings = true;
         private Graphics picture;
         private bool onover;
-        private bool wide;
+        private bool alarmHidden;
         private bool showonce;
         private bool alwaistop;
 
@@ -574,15 +574,15 @@ namespace Clock
         /// </summary>
         private void ShowAlarm()
         {
-            if (!this.wide)
+            if (!this.alarmHidden)
             {
                 this.SetPanel.Hide();
-                this.wide = true;
+                this.alarmHidden = true;
             }
             else
             {
                 this.SetPanel.Show();
-                this.wide = false;
+                this.alarmHidden = false;
             }
         }
 
@@ -770,8 +770,8 @@ namespace Clock
         }
 
         /// <summary>
-        /// setings starts true and wide starts false, so these toggles hide both the settings panel
-        /// and the alarm panel on start.
+        /// setings starts true and alarmHidden starts false, so these toggles hide both the settings
+        /// panel and the alarm panel on start.
         /// </summary>
         private void StartClock(object sender, EventArgs e)
         {
